@@ -166,6 +166,7 @@ namespace NotForget
             StreamWriter stmWriter;
             try
             {
+                Directory.CreateDirectory(FilePath);
                 stmWriter = new StreamWriter(NotForgetFile, false, System.Text.Encoding.GetEncoding(932));
                 stmWriter.Write(this.txtNotForget.Text);
                 stmWriter.Close();
