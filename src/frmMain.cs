@@ -26,6 +26,22 @@ namespace NotForget
         public NotForgetSettings NotForgetList = new NotForgetSettings();
         #endregion 構造体
 
+        //共有フォルダのシリアライズファイルからは、設定の型の他は作らない
+        private class SettingsBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in new Type[] { typeof(NotForgetSettings), typeof(FontSetting), typeof(Color) })
+                {
+                    if (type.FullName == typeName)
+                    {
+                        return type;
+                    }
+                }
+                throw new System.Runtime.Serialization.SerializationException(typeName);
+            }
+        }
+
         public frmMain()
         {
             InitializeComponent();
@@ -48,6 +64,9 @@ namespace NotForget
                 this.cboTopSpace.Items.Add(i.ToString("00"));
                 this.cboLeftSpace.Items.Add(i.ToString("00"));
             }
+            //読込み中はスペースの変更で壁紙を変えない（起動時の表示は chkDispAppStart で決める）
+            this.cboTopSpace.SelectedIndexChanged -= this.cboTopSpace_SelectedIndexChanged;
+            this.cboLeftSpace.SelectedIndexChanged -= this.cboLeftSpace_SelectedIndexChanged;
             this.cboTopSpace.Text = "00";
             this.cboLeftSpace.Text = "00";
 
@@ -73,6 +92,7 @@ namespace NotForget
             {
                 FileStream fs = new FileStream(NotForgetFile, FileMode.Open, FileAccess.Read);
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new SettingsBinder();
                 FontSetting Setting = (FontSetting)formatter.Deserialize(fs);
 
                 this.NotForgetFontSetting.fontColor = Setting.fontColor;
@@ -98,6 +118,7 @@ namespace NotForget
             {
                 FileStream fs = new FileStream(NotForgetFile, FileMode.Open, FileAccess.Read);
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new SettingsBinder();
                 NotForgetSettings Setting = (NotForgetSettings)formatter.Deserialize(fs);
 
                 this.chkSturtupShortcut.Checked = Setting.chkSturtupShortcut;
@@ -126,6 +147,8 @@ namespace NotForget
             {
                 this.cboLeftSpace.Text = "00";
             }
+            this.cboTopSpace.SelectedIndexChanged += this.cboTopSpace_SelectedIndexChanged;
+            this.cboLeftSpace.SelectedIndexChanged += this.cboLeftSpace_SelectedIndexChanged;
 
             if (this.chkDispAppStart.Checked) this.btnNotForget_Click(null, null);
             if (this.chkAppStartSmall.Checked) this.WindowState = FormWindowState.Minimized;

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -128,7 +130,10 @@ namespace NotForget.Tests
             Find<CheckBox>(form, "chkFrontDisp").Checked = true;
             form.Close();
 
+            File.Delete("wallpaper.txt");
             form = Open();
+            //chkDispAppStart が外れていれば、起動しても壁紙は変えない
+            Assert.False(File.Exists("wallpaper.txt"));
             Assert.Equal("忘れない\r\nこと", Find<TextBox>(form, "txtNotForget").Text);
             Assert.Equal(Color.Blue.ToArgb(), Find<Panel>(form, "pnlFontColor").BackColor.ToArgb());
             Assert.Equal(Color.Blue.ToArgb(), Find<TextBox>(form, "txtNotForget").ForeColor.ToArgb());
@@ -165,6 +170,32 @@ namespace NotForget.Tests
             Assert.False(Find<CheckBox>(form, "chkFrontDisp").Checked);
             Assert.Equal(FormWindowState.Normal, form.WindowState);
             form.Close();
+        }
+
+        [Serializable]
+        public class OtherType : IDeserializationCallback
+        {
+            public static int Made;
+
+            public void OnDeserialization(object sender)
+            {
+                Made++;
+            }
+        }
+
+        [Fact]
+        public void SettingFiles_OfAnotherType_AreNotMade()
+        {
+            Directory.CreateDirectory(DataPath);
+            foreach (string name in new[] { "Serial.dat", "NotForgetSettings.dat" })
+            {
+                using (FileStream fs = File.Create(DataPath + name))
+                {
+                    new BinaryFormatter().Serialize(fs, new OtherType());
+                }
+            }
+            Open().Close();
+            Assert.Equal(0, OtherType.Made);
         }
 
         [Fact]
