@@ -172,8 +172,7 @@ namespace NotForget
 
         private void btnFontColor_Click(object sender, System.EventArgs e)
         {
-            var ret = this.dlgFontColor.ShowDialog();
-            if (ret == DialogResult.OK)
+            if (this.dlgFontColor.ShowDialog() == DialogResult.OK)
             {
                 this.pnlFontColor.BackColor = this.dlgFontColor.Color;
                 this.txtNotForget.ForeColor = this.dlgFontColor.Color;
