@@ -286,13 +286,13 @@ namespace NotForget
                 }
 
                 string FilePath = @"\忘れないようにする\Img\";
-                string TmpString = "";
+                string LeftSpace = "";
                 for (int i = 0; i < System.Convert.ToInt32(this.cboLeftSpace.Text); i++)
                 {
-                    TmpString += "　";
+                    LeftSpace += "　";
                 }
-                string s = this.txtNotForget.Text.Replace("\n", "\n" + TmpString);
-                s = TmpString + s;
+                string s = this.txtNotForget.Text.Replace("\n", "\n" + LeftSpace);
+                s = LeftSpace + s;
                 string TopSpace = "";
                 for (int i = 0; i < System.Convert.ToInt32(this.cboTopSpace.Text); i++)
                 {
